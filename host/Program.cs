@@ -39,19 +39,19 @@ public static class Program
 				Input.keys.Remove(words[1]);
 				break;
 			case "click":
-				GUI.mouse = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
+				GUI.mouse = Point(words);
 				GUI.click = true;
 				Frames(1);
 				GUI.click = false;
 				break;
 			case "hold":
-				GUI.mouse = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
+				GUI.mouse = Point(words);
 				GUI.held = true;
 				Frames(int.Parse(words[3]));
 				GUI.held = false;
 				break;
 			case "tilt":
-				Input.acceleration = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
+				Input.acceleration = Point(words);
 				break;
 			case "show":
 				return Show();
@@ -59,6 +59,11 @@ public static class Program
 				return "commands: frames N, key K N, click X Y, hold X Y N, tilt X Y, show\n";
 		}
 		return Engine.quit ? "quit\n" : "";
+	}
+
+	static Vector3 Point(string[] words)
+	{
+		return new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
 	}
 
 	static void Frames(int count)
