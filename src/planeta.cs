@@ -2,9 +2,7 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
-#pragma warning disable 1591
-
-[System.Serializable]
+[Serializable]
 public class planeta : MonoBehaviour
 {
 	public float velo;
@@ -17,16 +15,14 @@ public class planeta : MonoBehaviour
 	public void Update()
 	{
 		// Both fields are overwritten every frame, so values set in the Inspector have no effect.
-		this.velo = (float)5 * Time.deltaTime;
-		this.rotatio = (float)2 * Time.deltaTime;
+		velo = 5 * Time.deltaTime;
+		rotatio = 2 * Time.deltaTime;
 		// Local-space move of 5 units per second toward negative x.
-		base.transform.Translate(-this.velo, (float)0, (float)0);
-		base.transform.Rotate((float)0, -this.rotatio, (float)0);
-		return;
+		transform.Translate(-velo, 0, 0);
+		transform.Rotate(0, -rotatio, 0);
 	}
 	public void Main()
 	{
 
 	}
 }
-#pragma warning restore 1591
