@@ -41,10 +41,9 @@ public class arma1 : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool ativo = true;
 		GUI.skin = perSkin;
 		// controlePause is true while the game runs, so firing is blocked during pause.
-		if (GUI.Button(new Rect(posiX, posiY, largura, altura), string.Empty) && pause.controlePause == ativo)
+		if (GUI.Button(new Rect(posiX, posiY, largura, altura), string.Empty) && pause.controlePause)
 		{
 			if (contMunicao > 0)
 			{
