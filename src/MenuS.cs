@@ -46,7 +46,6 @@ public class MenuS : MonoBehaviour
 		}
 		else
 		{
-			HighScore = HighScore;
 			PlayerPrefs.SetInt("HighScore", HighScore);
 		}
 	}
