@@ -30,7 +30,7 @@ public class Asteroid3 : MonoBehaviour
 	{
 		// Rerolled every frame, so the drop roll uses the value from the frame the asteroid dies
 		// in.
-		vidaChance = 1 * Random.value;
+		vidaChance = Random.value;
 		velocidadeBala = 10 * Time.deltaTime;
 		// Speed is scaled by deltaTime, so it moves 10 units per second to the left whatever the
 		// frame rate.

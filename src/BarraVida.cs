@@ -42,7 +42,7 @@ public class BarraVida : MonoBehaviour
 
 	public virtual void Start()
 	{
-		porcentagem = 1 * corpo.vidaHeroi;
+		porcentagem = corpo.vidaHeroi;
 		altura = 0.2F * Screen.width;
 		largura = 0.25F * Screen.width;
 		posiX = (Screen.width / 1.2F) - (largura / 2);

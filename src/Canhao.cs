@@ -23,7 +23,7 @@ public class Canhao : MonoBehaviour
 	public virtual void Update()
 	{
 		contMunicao = 0;
-		contMunicao = 1 * Random.value * Time.deltaTime;
+		contMunicao = Random.value * Time.deltaTime;
 		// Both sides are scaled by deltaTime, so this reduces to Random.value > 0.996, about 0.4%
 		// per frame.
 		if (contMunicao <= 0.996F * Time.deltaTime)

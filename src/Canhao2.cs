@@ -20,7 +20,7 @@ public class Canhao2 : MonoBehaviour
 	public virtual void Update()
 	{
 		contMunicao = 0;
-		contMunicao = 1 * Random.value;
+		contMunicao = Random.value;
 		if (contMunicao <= 0.995F)
 		{
 		}

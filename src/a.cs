@@ -23,7 +23,7 @@ public class a : MonoBehaviour
 	public virtual void Update()
 	{
 		contMunicao = 0;
-		contMunicao = 1 * Random.value;
+		contMunicao = Random.value;
 		if (contMunicao <= 0.999F)
 		{
 		}

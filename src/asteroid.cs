@@ -30,7 +30,7 @@ public class asteroid : MonoBehaviour
 	{
 		// Rolled each frame in Update and read in OnCollisionEnter, so it may be from the previous
 		// frame.
-		vidaChance = 1 * Random.value;
+		vidaChance = Random.value;
 		velocidadeBala = 10 * Time.deltaTime;
 		transform.Translate(-velocidadeBala, 0, 0);
 		if (vidaAsteroid > 0)

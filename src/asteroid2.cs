@@ -25,7 +25,7 @@ public class asteroid2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		chance = 1 * Random.value;
+		chance = Random.value;
 		velocidadeBala = 10 * Time.deltaTime;
 		transform.Translate(-velocidadeBala, 0, 0);
 		if (vidaAsteroid > 0)
