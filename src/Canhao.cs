@@ -22,7 +22,6 @@ public class Canhao : MonoBehaviour
 
 	public virtual void Update()
 	{
-		contMunicao = 0;
 		contMunicao = Random.value * Time.deltaTime;
 		// Both sides are scaled by deltaTime, so this reduces to Random.value > 0.996, about 0.4%
 		// per frame.

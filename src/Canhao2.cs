@@ -19,7 +19,6 @@ public class Canhao2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		contMunicao = 0;
 		contMunicao = Random.value;
 		if (contMunicao <= 0.995F)
 		{

@@ -22,7 +22,6 @@ public class a : MonoBehaviour
 
 	public virtual void Update()
 	{
-		contMunicao = 0;
 		contMunicao = Random.value;
 		if (contMunicao <= 0.999F)
 		{
